@@ -108,7 +108,7 @@ namespace ObraRia
         private void btnBorn_Click(Object sender, EventArgs e)
         {
             MakePaer();
-            LogHelper.Append("随机组卷-" + comboBox1.Text);
+            LogHelper.AppendLog("随机组卷-" + comboBox1.Text);
         }
         #endregion
 

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ObraRia
+{
+    public partial class ImportTextFrm : Form
+    {
+    }
+}
