@@ -41,8 +41,8 @@ namespace ObraRia
             this.cmb_style = new System.Windows.Forms.ComboBox { DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(80, 26), Size = new System.Drawing.Size(129, 20), Name = "cmb_style" };
             this.cmb_style.Items.AddRange(new object[] { "题目", "答案", "一个题目一个答案", "所有题目所有答案" });
             this.label2 = new System.Windows.Forms.Label { AutoSize = true, Location = new System.Drawing.Point(9, 62), Text = "是否显示题目ID:" };
-            this.btn_yes = new Paway.Windows.Forms.QQRadioButton { AutoSize = true, BackColor = System.Drawing.Color.Transparent, Checked = true, Location = new System.Drawing.Point(120, 60), Text = "是", Name = "btn_yes" };
-            this.btn_no = new Paway.Windows.Forms.QQRadioButton { AutoSize = true, BackColor = System.Drawing.Color.Transparent, Location = new System.Drawing.Point(174, 60), Text = "否", Name = "btn_no" };
+            this.btn_yes = new Paway.Windows.Forms.QQRadioButton { AutoSize = true, BackColor = System.Drawing.Color.Transparent, Checked = true, Location = new System.Drawing.Point(120, 60), Size = new System.Drawing.Size(35, 16), Text = "是", Name = "btn_yes" };
+            this.btn_no = new Paway.Windows.Forms.QQRadioButton { AutoSize = true, BackColor = System.Drawing.Color.Transparent, Location = new System.Drawing.Point(174, 60), Size = new System.Drawing.Size(35, 16), Text = "否", Name = "btn_no" };
             this.btn_export = new Paway.Windows.Forms.QQButton { IsShowBorder = true, BackColor = System.Drawing.Color.Transparent, Location = new System.Drawing.Point(37, 100), Size = new System.Drawing.Size(152, 35), Text = "导   出", Name = "btn_export" };
             this.btn_del = new Paway.Windows.Forms.QQButton { IsShowBorder = true, BackColor = System.Drawing.Color.Transparent, Location = new System.Drawing.Point(37, 150), Size = new System.Drawing.Size(152, 35), Text = "删   除", Name = "btn_del" };
             this.btn_export.Click += new System.EventHandler(this.btn_export_Click);
