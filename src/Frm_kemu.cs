@@ -45,7 +45,6 @@ namespace ObraRia
         public void ini()
         {
             dataGridView1.DataSource = MyMC.getDataTable("select ID,标识,内容 as 科目 from 系统设置 where len(标识)=2 order by 标识");
-            dataGridView1.Columns["ID"].Visible = false;
         }
 
         DataRow Selected()

@@ -44,7 +44,9 @@ namespace ObraRia
             this.splitContainer1.Panel1.Controls.Add(box1);
 
             // 右：题型设置
-            this.dataGridView1 = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            this.dataGridView1 = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, RowHeadersVisible = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            foreach (string name in new[] { "题型", "描述", "空行" })
+                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, HeaderText = name, DataPropertyName = name });
             this.dataGridView1.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
             this.txt_tixing = new TextBox { Location = new Point(52, 8), Size = new Size(160, 21) };
             this.txt_miaoshu = new TextBox { Location = new Point(270, 8), Size = new Size(260, 21) };

@@ -33,6 +33,7 @@ namespace ObraRia
             splitContainer1.Enabled = flag != null;
             treeView1.Nodes.Clear();
             dataGridView1.DataSource = null;
+            txt_tixing.Text = txt_miaoshu.Text = "";
             if (flag == null)
                 return;
             try
@@ -58,7 +59,6 @@ namespace ObraRia
         void LoadTixing()
         {
             dataGridView1.DataSource = MyMC.getDataTable("select ID,题型,描述,空行 from 题型设置 where 科目=@0 order by id", flag);
-            dataGridView1.Columns["ID"].Visible = false;
         }
 
         /// <summary>在标识为 parent 的节点下添加名为文本框内容的节点</summary>

@@ -363,6 +363,8 @@ namespace ObraRia
             Frm_kemu frm = new Frm_kemu();
             frm.ShowDialog();
             this.resetcmb_kemu();
+            // 删光科目时下拉框不触发 SelectedIndexChanged，题型设置页在此重新加载
+            this.frm_kuangjia1.ini();
             LogHelper.AppendLog("科目管理");
         }
 

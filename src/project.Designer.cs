@@ -10,7 +10,7 @@ namespace ObraRia
 
         private void InitializeComponent()
         {
-            this.dataGridView1 = new System.Windows.Forms.DataGridView { Location = new System.Drawing.Point(12, 12), Size = new System.Drawing.Size(276, 200), ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, RowHeadersVisible = false, SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill };
+            this.dataGridView1 = new System.Windows.Forms.DataGridView { Location = new System.Drawing.Point(12, 12), Size = new System.Drawing.Size(276, 200), ReadOnly = true, AllowUserToAddRows = false, MultiSelect = false, RowHeadersVisible = false, AutoGenerateColumns = false, SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill };
             this.txt_value = new System.Windows.Forms.TextBox { Location = new System.Drawing.Point(12, 224), Size = new System.Drawing.Size(276, 21) };
             this.btn_add = new System.Windows.Forms.Button { Text = "添  加", Location = new System.Drawing.Point(12, 256), Size = new System.Drawing.Size(84, 28) };
             this.btn_del = new System.Windows.Forms.Button { Text = "删  除", Location = new System.Drawing.Point(108, 256), Size = new System.Drawing.Size(84, 28) };

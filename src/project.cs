@@ -22,9 +22,9 @@ namespace ObraRia
 
         public void ini()
         {
+            if (dataGridView1.Columns.Count == 0)
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = MyProjectPublicVar.Mean_Field, DataPropertyName = MyProjectPublicVar.Mean_Field });
             dataGridView1.DataSource = MyMC.getDataTable(MyProjectPublicVar.Mean_SQL);
-            foreach (DataGridViewColumn col in dataGridView1.Columns)
-                col.Visible = col.Name == MyProjectPublicVar.Mean_Field;
         }
 
         private void btn_add_Click(object sender, EventArgs e)
