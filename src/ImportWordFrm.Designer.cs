@@ -1,0 +1,10 @@
+namespace ObraRia
+{
+    partial class ImportWordFrm
+    {
+        private void InitializeWord()
+        {
+            this.Text = "导入Word";
+        }
+    }
+}
