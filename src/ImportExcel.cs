@@ -84,33 +84,12 @@ namespace ObraRia
 
         private void btn_open_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel文件(*.xls;*.xlsx)|*.xls;*.xlsx" };
-            if (dlg.ShowDialog() == DialogResult.OK)
-            {
-                txt_file.Text = dlg.FileName;
-            }
+            ImportTextFrm.ChooseFile(txt_file, "Excel文件(*.xls;*.xlsx)|*.xls;*.xlsx");
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            LogHelper.AppendLog("导入EXCEL：" + txt_file.Text);
-            if (!File.Exists(txt_file.Text))
-            {
-                DialogUtil.Tip("请选择要导入的文件！");
-                return;
-            }
-            try
-            {
-                if (ImportFile(txt_file.Text) > 0)
-                {
-                    DialogResult = DialogResult.OK;
-                }
-            }
-            catch (Exception ex)
-            {
-                DialogUtil.Tip(ex);
-                LogHelper.AppendLog(ex);
-            }
+            ImportTextFrm.ImportSelected(this, txt_file.Text, ImportFile);
         }
     }
 }

@@ -158,27 +158,38 @@ namespace ObraRia
 
         private void btn_open_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog { Filter = FileFilter };
-            if (dlg.ShowDialog() == DialogResult.OK)
-            {
-                txt_file.Text = dlg.FileName;
-            }
+            ChooseFile(txt_file, FileFilter);
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            LogHelper.AppendLog(Text + "：" + txt_file.Text);
-            if (!File.Exists(txt_file.Text))
+            ImportSelected(this, txt_file.Text, ImportFile);
+        }
+
+        /// <summary>选择要导入的文件，文件名填入 box</summary>
+        public static void ChooseFile(TextBox box, string filter)
+        {
+            OpenFileDialog dlg = new OpenFileDialog { Filter = filter };
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                box.Text = dlg.FileName;
+            }
+        }
+
+        /// <summary>导入所选的文件；导入了题目才以 OK 关闭对话框，编辑题目随之刷新</summary>
+        public static void ImportSelected(Form form, string file, Func<string, int> import)
+        {
+            LogHelper.AppendLog(form.Text + "：" + file);
+            if (!File.Exists(file))
             {
                 DialogUtil.Tip("请选择要导入的文件！");
                 return;
             }
             try
             {
-                // 导入了题目才以 OK 关闭，编辑题目随之刷新
-                if (ImportFile(txt_file.Text) > 0)
+                if (import(file) > 0)
                 {
-                    DialogResult = DialogResult.OK;
+                    form.DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
