@@ -9,6 +9,8 @@ namespace ObraRia
 
         private void InitializeComponent()
         {
+            // Set first: anchored controls keep their distances to the edges of this size.
+            this.ClientSize = new System.Drawing.Size(800, 452);
             this.dataGridView1 = new System.Windows.Forms.DataGridView
             {
                 Location = new System.Drawing.Point(12, 12), Size = new System.Drawing.Size(776, 390),
@@ -23,7 +25,6 @@ namespace ObraRia
             this.btn_del.Click += new System.EventHandler(this.btn_del_Click);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.dataGridView1, this.lbl_count, this.btn_del, this.btn_close });
             this.CancelButton = this.btn_close;
-            this.ClientSize = new System.Drawing.Size(800, 452);
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "题目查重";

@@ -20,16 +20,16 @@ namespace ObraRia
             InitializeComponent();
         }
 
-        /// <summary>题目的文字：去掉 HTML 标记和空白</summary>
+        /// <summary>题目的文字：HTML 标记换成空格，连续空白只留一个</summary>
         static string PlainText(object html)
         {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html.ToString(), "<[^>]*>", "")), "\\s+", "");
+            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html.ToString(), "<[^>]*>", " ")), "\\s+", " ").Trim();
         }
 
         /// <summary>科目中文字重复的题，按题目分组、组内按 ID 排列；题目、答案显示为文字</summary>
         public static DataTable FindRepeats(string kemu)
         {
-            DataTable dt = new MyModule().getDataTable("select ID,题目类型,章节,知识点,难易程度,题目,答案 from 题库 where 科目=@0 order by ID", kemu);
+            DataTable dt = new MyModule().getDataTable("select ID,题目,答案,题目类型,章节,知识点,难易程度 from 题库 where 科目=@0 order by ID", kemu);
             DataTable repeats = dt.Clone();
             foreach (DataRow row in dt.Rows.Cast<DataRow>().GroupBy(r => PlainText(r["题目"])).Where(g => g.Key != "" && g.Count() > 1).SelectMany(g => g))
             {

@@ -147,7 +147,7 @@ namespace ObraRia.Tests
             Bank.Exec("insert into 题库(科目,题目) values ('数学','<div>中国的首都？</div>')");
             var repeats = FormRepeatTitle.FindRepeats("数学");
             Assert.Equal(new[] { 1, 4, 2, 5, 3, 6, 8 }, repeats.Rows.Cast<DataRow>().Select(r => int.Parse(r["ID"].ToString())));
-            Assert.Equal("1+1=?A.2B.3", repeats.Rows[0]["题目"]);
+            Assert.Equal("1+1=? A. 2 B. 3", repeats.Rows[0]["题目"]);
 
             using (var d = new Dialogs(DialogResult.Yes))
             {
