@@ -101,7 +101,7 @@ namespace ObraRia
                 dtTemp = new DataTable("Datas");
                 dtTemp.Columns.Add("序号", System.Type.GetType("System.Int32"));
                 dtTemp.Columns.Add("题目类型", System.Type.GetType("System.String"));
-                dtTemp.Columns.Add("ID", System.Type.GetType("System.String"));
+                dtTemp.Columns.Add("id", System.Type.GetType("System.String"));
                 dtTemp.Columns.Add("难易程度", System.Type.GetType("System.String"));
                 dtTemp.Columns.Add("题目", System.Type.GetType("System.String"));
                 dtTemp.Columns.Add("答案", System.Type.GetType("System.String"));
@@ -159,8 +159,7 @@ namespace ObraRia
                     TreeNode selectdNode = treeView1.SelectedNode;
                     // The length of the node tag gives the tree level. Length 4 is a chapter, so
                     // the knowledge-point filter is cleared. Length 6 is a knowledge point, and
-                    // its parent supplies the chapter. Any other length keeps the values from the
-                    // previous query.
+                    // its parent supplies the chapter. The subject node (length 2) clears both.
                     switch (selectdNode.Tag.ToString().Length)
                     {
                         case 4:
@@ -172,6 +171,8 @@ namespace ObraRia
                             str_zhishidian = selectdNode.Text;
                             break;
                         default:
+                            str_zhangjie = "";
+                            str_zhishidian = "";
                             break;
                     }
                 }
@@ -348,10 +349,11 @@ namespace ObraRia
                 MyMC.getsqlcom(sqllist);
                 for (int i = 0; i < selectrowcos.Count; i++)
                 {
-                    // The grid is bound to dtTemp, so removing grid rows removes them from the
-                    // page table.
-                    dg.Rows.Remove(selectrowcos[i]);
+                    // The row is deleted from dtTemp, the grid's source, which takes it off the grid.
+                    ((DataRowView)selectrowcos[i].DataBoundItem).Row.Delete();
                 }
+                // Drops the deleted rows, so grid row n is dtTemp row n again for xuanzhong.
+                dtTemp.AcceptChanges();
                 if (dt.Rows.Count <= 0)
                 {
                     webhtml.DocumentText = "";
