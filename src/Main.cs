@@ -308,7 +308,7 @@ namespace ObraRia
             string text = Application.StartupPath + "\\卷头\\竖版A4.doc";
             if (File.Exists(text))
             {
-                System.Diagnostics.Process.Start(text);
+                OpenFile(text);
             }
         }
 
@@ -318,7 +318,7 @@ namespace ObraRia
             string text = Application.StartupPath + "\\卷头\\横板A3.doc";
             if (File.Exists(text))
             {
-                System.Diagnostics.Process.Start(text);
+                OpenFile(text);
             }
         }
 
@@ -328,8 +328,20 @@ namespace ObraRia
             string text = Application.StartupPath + "\\卷头\\竖版B5.doc";
             if (File.Exists(text))
             {
-                System.Diagnostics.Process.Start(text);
+                OpenFile(text);
             }
+        }
+
+        /// <summary>
+        /// 用系统程序打开文件。Mono 的 Process.Start(文档) 不交给 xdg-open 而抛出 Win32Exception，
+        /// 所以在 Linux 上直接启动 xdg-open。
+        /// </summary>
+        private static void OpenFile(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            else
+                System.Diagnostics.Process.Start(path);
         }
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
