@@ -582,7 +582,7 @@ namespace ObraRia
             }
             if (comboBox1.Text == "系统自带题库")
             {
-                MyProjectPublicVar.imagepath = "http://203.0.113.10/papersystem/";
+                MyProjectPublicVar.imagepath = System.Configuration.ConfigurationManager.AppSettings["系统题库图片地址"] ?? "http://203.0.113.10/papersystem/";
                 MyMC = Mc;
                 cmb_name.Visible = false;
                 lab_name.Visible = false;
@@ -613,14 +613,16 @@ namespace ObraRia
                     str_zhishidian = "";
                     return;
                 }
-                // Tag length 6 is a knowledge point, and its parent node supplies the chapter. A
-                // node of any other Tag length leaves both filters unchanged.
+                // Tag length 6 is a knowledge point, and its parent node supplies the chapter. Any
+                // other node (the subject itself) clears both filters.
                 if (i == 6)
                 {
                     str_zhangjie = node.Parent.Text;
                     str_zhishidian = node.Text;
                     return;
                 }
+                str_zhangjie = "";
+                str_zhishidian = "";
 
             }
             else
