@@ -85,7 +85,7 @@ namespace DataClass.DealAsposeWord
 
         private static string Encode(string text)
         {
-            return System.Net.WebUtility.HtmlEncode(text ?? "");
+            return (text ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         /// <summary>卷头模板（程序旁 卷头 目录中）的正文</summary>
