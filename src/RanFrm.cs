@@ -483,6 +483,8 @@ namespace ObraRia
                     if (st != null)
                     {
                         setList.Remove(st);
+                        // The list's CurrencyManager still points at the removed row; Mono's grid throws on rebinding unless it is refreshed.
+                        ((CurrencyManager)dataGridView1.BindingContext[setList]).Refresh();
                         dataGridView1.DataSource = null;
                         dataGridView1.DataSource = setList;
                         dataGridView1.Refresh();

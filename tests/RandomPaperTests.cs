@@ -68,8 +68,14 @@ namespace ObraRia.Tests
             string file = Path.GetFullPath("数学试卷.doc");
             using (var d = new Dialogs())
             {
-                // Goes on with the trial; saves as offered.
-                d.Handler = f => { var save = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save"); if (save != null) save.PerformClick(); else f.DialogResult = DialogResult.No; };
+                // Goes on with the trial; saves under the offered name here (the dialog opens in the last folder used).
+                d.Handler = f =>
+                {
+                    var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text == "数学试卷.doc");
+                    if (name == null) { f.DialogResult = DialogResult.No; return; }
+                    name.Text = file;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                };
                 Call(page, "MakePaer");
                 File.Delete(file);
                 Call(page, "MakePaer");
@@ -108,19 +114,19 @@ namespace ObraRia.Tests
         public void Equal_rows_merge_a_short_bank_lowers_the_count_and_a_row_without_chapter_removes()
         {
             var page = Open("自建题库");
+            Assert.Contains("题库中满足条件的题目只有1条", Add(page, "0A0101", "填空题", "任意难度", 5, DialogResult.Yes).Single());
             Add(page, "0A", "选择题", "易", 1);
             Add(page, "0A", "选择题", "易", 1);
             var list = F<List<试卷题型设置>>(page, "setList");
-            Assert.Equal(2, Assert.Single(list).个数);
-            Assert.Contains("题库中满足条件的题目只有1条", Add(page, "0A0101", "填空题", "任意难度", 5, DialogResult.Yes).Single());
-            Assert.Equal(1, list.Last().个数);
+            Assert.Equal(new[] { 1, 2 }, list.Select(s => s.个数));
             var grid = F<DataGridView>(page, "dataGridView1");
-            grid.CurrentCell = grid[1, 0];
+            grid.CurrentCell = grid[1, 1];
             using (var d = new Dialogs())
             {
                 Call(page, "button2_Click", null, null);
                 Assert.Empty(d.Seen);
             }
+            Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("加法", Assert.Single(list).知识点);
         }
 
