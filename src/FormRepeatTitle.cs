@@ -21,7 +21,7 @@ namespace ObraRia
         }
 
         /// <summary>题目的文字：HTML 标记换成空格，连续空白只留一个</summary>
-        static string PlainText(object html)
+        internal static string PlainText(object html)
         {
             return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html.ToString(), "<[^>]*>", " ")), "\\s+", " ").Trim();
         }

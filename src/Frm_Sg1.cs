@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Net;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DataClass;
 using MyProject;
@@ -159,7 +157,7 @@ namespace ObraRia
                 foreach (DataRow row in dt.Rows)
                 {
                     // 列表中只显示题目的文字
-                    row["题目"] = WebUtility.HtmlDecode(Regex.Replace(row["题目"].ToString(), "<[^>]+>", ""));
+                    row["题目"] = FormRepeatTitle.PlainText(row["题目"]);
                 }
                 dataGridView1.DataSource = dt;
             }
