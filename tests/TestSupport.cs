@@ -21,6 +21,9 @@ namespace ObraRia.Tests
             Make("info.exe", "schema.sql");
             Make("systembank.db", "systembank.sql");
             MyProject.MyProjectPublicVar.exit = false;
+            // Mono's file dialogs open in the folder they last used (kept in ~/.mono), or on a virtual
+            // Desktop that takes no typed path when that folder is gone: start them here.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Dir });
         }
 
         static void Make(string file, string sqlFile)
@@ -60,7 +63,8 @@ namespace ObraRia.Tests
                 {
                     handled.Add(f);
                     Seen.Add(Describe(f));
-                    Handler(f);
+                    // Answered after this tick returns, so a dialog that the answer opens is seen too.
+                    f.BeginInvoke(new Action(() => Handler(f)));
                 }
             };
             timer.Start();
