@@ -58,7 +58,7 @@ namespace Paway.Windows.Forms
         }
 
         /// <summary>The visible items, each with its index in Items and its place on the bar.</summary>
-        private IEnumerable<KeyValuePair<int, Rectangle>> Layout()
+        private IEnumerable<KeyValuePair<int, Rectangle>> Places()
         {
             int x = 0;
             for (int i = 0; i < Items.Count; i++)
@@ -72,7 +72,7 @@ namespace Paway.Windows.Forms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var place in Layout())
+            foreach (var place in Places())
             {
                 ToolItem item = Items[place.Key];
                 Rectangle r = place.Value;
@@ -86,7 +86,7 @@ namespace Paway.Windows.Forms
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            foreach (var place in Layout())
+            foreach (var place in Places())
             {
                 if (place.Value.Contains(e.Location))
                     SelectedIndex = place.Key;
