@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -88,7 +89,14 @@ namespace ObraRia
             }
             try
             {
-                MyMC.getsqlcom("update 系统设置 set 内容=@0 where ID=@1", new object[] { txt_name.Text.Trim(), Selected()["ID"] });
+                // 题库和试卷管理按名称记科目，随之改名
+                string name = txt_name.Text.Trim(), old = Selected()["科目"].ToString();
+                MyMC.getsqlcom(new List<SqlStrParameter>
+                {
+                    new SqlStrParameter("update 系统设置 set 内容=@0 where ID=@1", name, Selected()["ID"]),
+                    new SqlStrParameter("update 题库 set 科目=@0 where 科目=@1", name, old),
+                    new SqlStrParameter("update 试卷管理 set 科目=@0 where 科目=@1", name, old),
+                });
                 ini();
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DataClass;
@@ -122,7 +123,13 @@ namespace ObraRia
             }
             try
             {
-                MyMC.getsqlcom("update 系统设置 set 内容=@0 where 标识=@1", new object[] { txt_name.Text.Trim(), node.Name });
+                // 题库按名称记章节（四位标识）和知识点，本科目的题目随之改名
+                string column = node.Name.Length == 4 ? "章节" : "知识点";
+                MyMC.getsqlcom(new List<SqlStrParameter>
+                {
+                    new SqlStrParameter("update 系统设置 set 内容=@0 where 标识=@1", txt_name.Text.Trim(), node.Name),
+                    new SqlStrParameter("update 题库 set " + column + "=@0 where " + column + "=@1 and 科目=@2", txt_name.Text.Trim(), node.Text, MyProjectPublicVar.kemu),
+                });
                 LoadTree(node.Name);
             }
             catch (Exception ex)
@@ -184,7 +191,11 @@ namespace ObraRia
             try
             {
                 object[] args = { txt_tixing.Text.Trim(), txt_miaoshu.Text.Trim(), (int)num_konghang.Value, id ?? flag };
-                MyMC.getsqlcom(id == null ? "insert into 题型设置 (题型,描述,空行,科目) values (@0,@1,@2,@3)" : "update 题型设置 set 题型=@0,描述=@1,空行=@2 where ID=@3", args);
+                List<SqlStrParameter> sqls = new List<SqlStrParameter> { new SqlStrParameter(id == null ? "insert into 题型设置 (题型,描述,空行,科目) values (@0,@1,@2,@3)" : "update 题型设置 set 题型=@0,描述=@1,空行=@2 where ID=@3", args) };
+                // 题库按名称记题型，修改时本科目的题目随之改名
+                if (id != null)
+                    sqls.Add(new SqlStrParameter("update 题库 set 题目类型=@0 where 题目类型=@1 and 科目=@2", txt_tixing.Text.Trim(), SelectedTixing()["题型"], MyProjectPublicVar.kemu));
+                MyMC.getsqlcom(sqls);
                 LoadTixing();
             }
             catch (Exception ex)

@@ -350,7 +350,10 @@ namespace ObraRia
                 for (int i = 0; i < selectrowcos.Count; i++)
                 {
                     // The row is deleted from dtTemp, the grid's source, which takes it off the grid.
-                    ((DataRowView)selectrowcos[i].DataBoundItem).Row.Delete();
+                    // It goes from dt too, from which paging refills dtTemp.
+                    DataRow deleted = ((DataRowView)selectrowcos[i].DataBoundItem).Row;
+                    dt.Rows.Remove(dt.Select("id=" + deleted["id"])[0]);
+                    deleted.Delete();
                 }
                 // Drops the deleted rows, so grid row n is dtTemp row n again for xuanzhong.
                 dtTemp.AcceptChanges();
@@ -557,6 +560,8 @@ public void ShowTip(string str)
                 dtTemp.Rows[dataGridView1.CurrentRow.Index]["答案"] = daanHtml;
                 dtTemp.Rows[dataGridView1.CurrentRow.Index]["题目类型"] = timutype;
                 dtTemp.Rows[dataGridView1.CurrentRow.Index]["难易程度"] = cmbLevel.Text.ToString();
+                _currentQues.QuesContent = timuHtml;
+                _currentQues.Answer = daanHtml;
                 DialogUtil.Tip("更新成功");
                 return true;
             }
@@ -822,6 +827,7 @@ public void ShowTip(string str)
         {
             FormRepeatTitle frm = new FormRepeatTitle();
             frm.ShowDialog();
+            InitDataGrid();
         }
 
         private void btn_null_Click(object sender, EventArgs e)

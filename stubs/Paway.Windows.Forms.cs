@@ -128,7 +128,7 @@ namespace Paway.Windows.Forms
                 string[] texts = { "注  册", "继续试用", "取  消" };
                 for (int i = 0; i < texts.Length; i++)
                 {
-                    form.Controls.Add(new Button { Text = texts[i], Location = new Point(20 + i * 100, 60), Size = new Size(90, 28), DialogResult = DialogResult.Yes + i });
+                    form.Controls.Add(new Button { Text = texts[i], Location = new Point(20 + i * 100, 60), Size = new Size(90, 28), DialogResult = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }[i] });
                 }
                 switch (form.ShowDialog())
                 {

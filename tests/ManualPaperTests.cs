@@ -86,6 +86,32 @@ namespace ObraRia.Tests
         }
 
         [Fact]
+        public void A_random_page_open_beside_the_manual_page_takes_another_paper_number()
+        {
+            Bank.Exec("create table 用户管理 (ID INTEGER PRIMARY KEY, 姓名 text)");   // made by Main_Load
+            var ran = new RanFrm();
+            using (var form = new Form { Controls = { ran } })
+            {
+                form.Show();
+                Assert.NotEqual(F<TextBox>("txt_No").Text, ((TextBox)typeof(RanFrm).GetField("txt_No", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ran)).Text);
+            }
+        }
+
+        [Fact]
+        public void A_type_without_a_setting_gets_its_own_section_after_the_set_types()
+        {
+            Bank.Exec("insert into 题库(科目,章节,知识点,题目类型,难易程度,题目,答案) values ('数学','整数','加法','任意类型','易','<p>Q5</p>','A5')");
+            Add("0A01", "Q5", "Q1");
+            F<ComboBox>("cmb_style").SelectedIndex = 3;
+            string file = Path.Combine(Bank.Dir, "unset.doc");
+            using (new Dialogs())
+                typeof(Frm_Sg1).GetMethod("SavePaper", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sg, new object[] { file });
+            string text = System.Text.RegularExpressions.Regex.Replace(WebUtility.HtmlDecode(File.ReadAllText(file)), "<[^>]*>", "");
+            Assert.Equal("一、选择题（每题2分，共2分）|1．（ID:1）Q1|二、任意类型|2．（ID:5）Q5|一、选择题（每题2分，共2分）|1．（ID:1）A1|二、任意类型|2．（ID:5）A5",
+                string.Join("|", System.Text.RegularExpressions.Regex.Matches(text, "[一二]、[^（\\n]*(（.*?分）)?|\\d．\\S*").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value)));
+        }
+
+        [Fact]
         public void Born_is_refused_without_questions_and_stops_when_the_trial_prompt_is_cancelled()
         {
             using (var d = new Dialogs(DialogResult.No, DialogResult.OK, DialogResult.Cancel))

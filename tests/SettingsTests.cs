@@ -113,6 +113,39 @@ namespace ObraRia.Tests
         }
 
         [Fact]
+        public void Renames_carry_the_new_name_to_the_questions_and_papers_of_that_subject_only()
+        {
+            Bank.Exec("insert into 系统设置 (标识,内容) values ('01','物理'), ('0101','力学'), ('010101','牛顿定律'), ('02','化学')");
+            Bank.Exec("insert into 题型设置 (科目,题型) values ('01','单选题')");
+            Bank.Exec("insert into 题库 (科目,章节,知识点,题目类型) values ('物理','力学','牛顿定律','单选题'), ('化学','力学','牛顿定律','单选题')");
+            Bank.Exec("insert into 试卷管理 (试卷编号,科目) values ('001','物理'), ('002','化学')");
+            using (var d = new Dialogs())
+            {
+                var frm = new Frm_kemu();
+                frm.Show();
+                Pick(frm.dataGridView1, 0);
+                frm.txt_name.Text = "物理学";
+                frm.btn_edit.PerformClick();
+                frm.Close();
+                MyProjectPublicVar.kemu = "物理学";
+                var page = Page(0);
+                Select(page, "0101");
+                page.txt_name.Text = "经典力学";
+                page.btn_rename.PerformClick();
+                Select(page, "010101");
+                page.txt_name.Text = "惯性定律";
+                page.btn_rename.PerformClick();
+                Pick(page.dataGridView1, 0);
+                page.txt_tixing.Text = "单项选择题";
+                page.btn_edittx.PerformClick();
+                Assert.Empty(d.Seen);
+            }
+            Assert.Equal(new[] { "物理学|经典力学|惯性定律|单项选择题", "化学|力学|牛顿定律|单选题" },
+                new MyModule().getListString<string>("select 科目||'|'||章节||'|'||知识点||'|'||题目类型 as x from 题库 order by ID", "x"));
+            Assert.Equal(new[] { "物理学", "化学" }, new MyModule().getListString<string>("select 科目 from 试卷管理 order by ID", "科目"));
+        }
+
+        [Fact]
         public void List_dialog_adds_to_and_deletes_from_the_table_it_is_given()
         {
             MyProjectPublicVar.Mean_SQL = "select * from 难易度设置";

@@ -120,6 +120,43 @@ namespace ObraRia.Tests
         }
 
         [Fact]
+        public void An_edit_shows_again_in_the_editor_and_deleted_rows_stay_gone_after_paging_and_the_duplicate_check()
+        {
+            Bank.Exec("insert into 题库(科目,章节,知识点,题目类型,难易程度,题目) values ('Math','Int','Mul','Choice','易','3x4')");
+            using var d = new Dialogs();
+            var t = Open();
+            Grid(t).CurrentCell = Grid(t).Rows[0].Cells[1];
+            Click(t, "button1_Click");   // 修改数据
+            t.SaveSet("{\"QuesContent\":\"1+1=2\",\"Answer\":\"two\"}");
+            Click(t, "button1_Click");
+            Assert.StartsWith("题目：1+1=2", Page(t));
+            Assert.Contains("答案：two", Page(t));
+
+            Grid(t).ClearSelection();
+            Grid(t).Rows[1].Selected = Grid(t).Rows[2].Selected = true;
+            Click(t, "button3_Click");   // 删除数据
+            Click(t, "btn_down_Click");
+            Click(t, "btn_up_Click");
+            Assert.Equal(new[] { "1+1=2", "4+1" }, Shown(t).Take(2));
+
+            Assert.Equal(130, timu.dt.Rows.Count);
+            // 题目查重: the second 3x4 is deleted, then the dialog is closed
+            d.Handler = f =>
+            {
+                if (f is FormRepeatTitle r)
+                {
+                    r.dataGridView1.ClearSelection();
+                    r.dataGridView1.Rows[1].Selected = true;
+                    r.btn_del.PerformClick();
+                    r.Close();
+                }
+                else f.DialogResult = DialogResult.Yes;
+            };
+            Click(t, "btn_cc_Click");
+            Assert.Equal(129, timu.dt.Rows.Count);
+        }
+
+        [Fact]
         public void Delete_takes_the_selected_row_and_clear_the_filtered_set()
         {
             using var d = new Dialogs(DialogResult.No, DialogResult.Yes);

@@ -84,6 +84,28 @@ namespace ObraRia.Tests
         }
 
         [Fact]
+        public void Deleting_the_user_shown_clears_the_list_and_asks_for_a_user_again()
+        {
+            using (var d = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
+            {
+                AddUser("张三");
+                AddUser("李四");
+                ShowWrong("张三");
+                wq.txt_id.Text = "1";
+                wq.btn_add.PerformClick();
+                users.dg.CurrentCell = users.dg.Rows[0].Cells["col_name"];
+                users.btn_del.PerformClick();
+                Assert.Empty(Listed());
+                wq.txt_id.Text = "2";
+                wq.btn_add.PerformClick();
+                Assert.Equal("请先在左侧点击“查看错题”选择用户", d.Seen.Last());
+            }
+            Assert.Equal(0L, Bank.Count("select count(*) from 错题汇总"));
+            MyProjectPublicVar.exit = true;
+            main.Dispose();
+        }
+
+        [Fact]
         public void Wrong_questions_are_added_by_known_id_only_and_removed()
         {
             using (var d = new Dialogs())

@@ -26,7 +26,7 @@ namespace DataClass.DealAsposeWord
         private static readonly string[] Numerals = { "一", "二", "三", "四", "五", "六", "七", "八", "九", "十" };
 
         /// <summary>
-        /// 把试卷编号为 bianhao 的题目按各题型设置分节写入 fileName。
+        /// 把试卷编号为 bianhao 的题目按各题型设置分节写入 fileName，没有设置的题型随后各成一节。
         /// style：0 题目，1 答案，2 一个题目一个答案，3 所有题目所有答案
         /// </summary>
         public static void Make(bool boolreg, List<TxSetting> settingList, string style, string bianhao, string banshi, string biaoti, string kemu, string fileName, bool showId)
@@ -45,12 +45,17 @@ namespace DataClass.DealAsposeWord
             StringBuilder answers = new StringBuilder();
             int number = 0;
             int section = 0;
-            foreach (TxSetting setting in settingList)
+            // 没有题型设置的题型排在后面，各成一节，分值未知，标题只写题型
+            IEnumerable<TxSetting> unset = questions.Rows.Cast<DataRow>().Select(r => r["题目类型"].ToString()).Distinct()
+                .Where(tx => !settingList.Any(s => s.Tx == tx)).Select(tx => new TxSetting { Tx = tx });
+            foreach (TxSetting setting in settingList.Concat(unset))
             {
                 List<DataRow> rows = questions.Rows.Cast<DataRow>().Where(r => r["题目类型"].ToString() == setting.Tx).ToList();
                 if (rows.Count == 0)
                     continue;
-                string heading = string.Format("<h3>{0}、{1}（每题{2}分，共{3}分）{4}</h3>\n", Numeral(section++), Encode(setting.Tx), setting.Score, setting.Score * rows.Count, Encode(setting.MiaoShu));
+                string heading = settingList.Contains(setting)
+                    ? string.Format("<h3>{0}、{1}（每题{2}分，共{3}分）{4}</h3>\n", Numeral(section++), Encode(setting.Tx), setting.Score, setting.Score * rows.Count, Encode(setting.MiaoShu))
+                    : string.Format("<h3>{0}、{1}</h3>\n", Numeral(section++), Encode(setting.Tx));
                 body.Append(heading);
                 if (style == "3")
                     answers.Append(heading);

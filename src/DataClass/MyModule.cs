@@ -115,12 +115,17 @@ namespace DataClass
             getsqlcom("create table " + table + " (ID INTEGER PRIMARY KEY AUTOINCREMENT" + string.Concat(columns.Select(c => ", " + c.Key + " " + c.Value)) + ")");
         }
 
-        /// <summary>试卷编号：当天日期加三位序号，取表中尚未用过的下一个</summary>
+        /// <summary>本次运行中已发出的编号，页面载入时取号、生成时才登记，两个页面不会拿到同一个号</summary>
+        private static readonly HashSet<string> handedOut = new HashSet<string>();
+
+        /// <summary>试卷编号：当天日期加三位序号，取表中尚未用过、本次运行也未发出过的下一个</summary>
         public string GetAutocoding(string table, string field)
         {
             string prefix = DateTime.Now.ToString("yyyyMMdd");
             DataTable dt = getDataTable("select " + field + " from " + table + " where " + field + " like @0", prefix + "%");
             int max = dt.Rows.Cast<DataRow>().Select(r => { int n; int.TryParse(r[0].ToString().Substring(prefix.Length), out n); return n; }).DefaultIfEmpty(0).Max();
+            while (!handedOut.Add(table + "." + field + ":" + prefix + (max + 1).ToString("000")))
+                max++;
             return prefix + (max + 1).ToString("000");
         }
 

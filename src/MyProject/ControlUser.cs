@@ -110,6 +110,12 @@ namespace MyProject
                 // 用户的错题随用户一起删除
                 MyMC.getsqlcom(new List<SqlStrParameter> { new SqlStrParameter("delete from 错题汇总 where 用户ID=@0", id), new SqlStrParameter("delete from 用户管理 where ID=@0", id) });
                 ini();
+                // 删除的是右侧正在查看的用户：主窗口重新载入（已空的）错题列表，之后添加错题须重新选择用户
+                if (id == MyProjectPublicVar.userid)
+                {
+                    if (BtnCellClicked != null) BtnCellClicked(this, e);
+                    MyProjectPublicVar.userid = null;
+                }
             }
             catch (Exception ex)
             {
