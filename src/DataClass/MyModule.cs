@@ -124,9 +124,11 @@ namespace DataClass
             string prefix = DateTime.Now.ToString("yyyyMMdd");
             DataTable dt = getDataTable("select " + field + " from " + table + " where " + field + " like @0", prefix + "%");
             int max = dt.Rows.Cast<DataRow>().Select(r => { int n; int.TryParse(r[0].ToString().Substring(prefix.Length), out n); return n; }).DefaultIfEmpty(0).Max();
-            while (!handedOut.Add(table + "." + field + ":" + prefix + (max + 1).ToString("000")))
-                max++;
-            return prefix + (max + 1).ToString("000");
+            string code;
+            do
+                code = prefix + (++max).ToString("000");
+            while (!handedOut.Add(table + "." + field + ":" + code));
+            return code;
         }
 
         /// <summary>清空下拉框，填入查询的 field 列，选中第一项</summary>
