@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MyProject;
 using Xunit;
@@ -106,9 +107,9 @@ namespace ObraRia.Tests
             string file = Path.Combine(Bank.Dir, "unset.doc");
             using (new Dialogs())
                 typeof(Frm_Sg1).GetMethod("SavePaper", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sg, new object[] { file });
-            string text = System.Text.RegularExpressions.Regex.Replace(WebUtility.HtmlDecode(File.ReadAllText(file)), "<[^>]*>", "");
+            string text = Regex.Replace(WebUtility.HtmlDecode(File.ReadAllText(file)), "<[^>]*>", "");
             Assert.Equal("一、选择题（每题2分，共2分）|1．（ID:1）Q1|二、任意类型|2．（ID:5）Q5|一、选择题（每题2分，共2分）|1．（ID:1）A1|二、任意类型|2．（ID:5）A5",
-                string.Join("|", System.Text.RegularExpressions.Regex.Matches(text, "[一二]、[^（\\n]*(（.*?分）)?|\\d．\\S*").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value)));
+                string.Join("|", Regex.Matches(text, "[一二]、[^（\\n]*(（.*?分）)?|\\d．\\S*").Cast<Match>().Select(m => m.Value)));
         }
 
         [Fact]
