@@ -228,7 +228,8 @@ namespace ObraRia
             // The title is reread from config.ini after the dialog closes, so a value saved while
             // it was open shows at once.
             MyModule.name_rj = new Ini(Application.StartupPath + "/config.ini").ReadValue("标题", "biaoti").Trim();
-            this.Text = MyModule.name_rj;
+            // An empty title falls back to the default, as at start.
+            this.Text = string.IsNullOrEmpty(MyModule.name_rj) ? PublicRegVar.proinfo.brand + PublicRegVar.SoftName.Substring(2) : MyModule.name_rj;
         }
 
         private void 数据库备份ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -436,6 +437,8 @@ namespace ObraRia
             Frm_tishi jg = new Frm_tishi(this.Location, this.Size, imglist, "微信扫描二维码，查看软件相关教程");
             jg.pic.BackgroundImageLayout = ImageLayout.Zoom;
             jg.ShowDialog();
+            // Releases the image, and the saved file it was read from.
+            img.Dispose();
 
             LogHelper.AppendLog("查看教程");
         }

@@ -34,8 +34,8 @@ namespace ObraRia
         private string nanyidu;
         private string zhishidian;
         public Control_Score controlscore;
-        private string str_zhangjie;
-        private string str_zhishidian;
+        private string str_zhangjie = "";
+        private string str_zhishidian = "";
         #endregion
 
 
@@ -260,6 +260,14 @@ namespace ObraRia
 
 
             setList = new List<MyProject.试卷题型设置>();
+            // The new paper number starts an empty paper: the grid shows the new list, and the
+            // subject, add and remove are free again.
+            dataGridView1.DataSource = null;
+            isBornTest = false;
+            isRecord = false;
+            cmb_kemu.Enabled = true;
+            btn_Add.Enabled = true;
+            but_del.Enabled = true;
 
         }
 
@@ -312,9 +320,9 @@ namespace ObraRia
 
             int count_result = 0;
             // The "(" opened after where is closed here, so both the plain and the join form stay
-            // balanced whichever filters were added. A non-numeric result leaves 0, which counts
-            // as no questions.
-            int.TryParse(MyMC.getnumsql(sql + ")").ToString(), out count_result);
+            // balanced whichever filters were added. A non-numeric result, or none when the query
+            // fails (错题库 with no user to join on), leaves 0, which counts as no questions.
+            int.TryParse(Convert.ToString(MyMC.getnumsql(sql + ")")), out count_result);
 
             if (count_result <= 0)
             {
@@ -467,6 +475,8 @@ namespace ObraRia
             }
             catch (Exception)
             {
+                // No current cell: nothing is selected.
+                this.rowIndex = -1;
             }
 
             if (this.rowIndex != -1)

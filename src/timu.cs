@@ -279,17 +279,20 @@ namespace ObraRia
               rowIndex = nn.CurrentCell.RowIndex;
               if (rowIndex < 0)
                   return;
+             // The grid may be sorted, so the row is the one bound to the grid row, not dtTemp's row
+             // at that index.
+             DataRow row = ((DataRowView)nn.Rows[rowIndex].DataBoundItem).Row;
              // Grid rows removed by the delete button leave their dtTemp rows deleted or detached,
              // and these cannot be read.
-             if ( dtTemp.Rows[rowIndex].RowState == DataRowState.Deleted || dtTemp.Rows[rowIndex].RowState == DataRowState.Detached)
+             if ( row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)
              {
                  return;
              }
-            id_timu = int.Parse(dtTemp.Rows[rowIndex]["ID"].ToString());
+            id_timu = int.Parse(row["ID"].ToString());
             _currentQues = new QuestionInfo();
             _currentQues.ID = id_timu;
-            _currentQues.QuesContent = dtTemp.Rows[rowIndex]["题目"].ToString();
-            _currentQues.Answer = dtTemp.Rows[rowIndex]["答案"].ToString();
+            _currentQues.QuesContent = row["题目"].ToString();
+            _currentQues.Answer = row["答案"].ToString();
             webBrowserShowQues(_currentQues, false);
         }
         /// <summary>
@@ -533,33 +536,39 @@ public void ShowTip(string str)
         {
             try
             {
+                // The grid may be sorted, so the page row is found from the row bound to the current
+                // grid row.
+                DataRow row = ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row;
+                int index = dtTemp.Rows.IndexOf(row);
                 string kemu = MyProject.MyProjectPublicVar.kemu;
-                string timutype = "";
+                // 全部 keeps the question's own type and level, and an empty chapter or knowledge
+                // point (no node below it selected) keeps its own in the update.
+                string timutype = row["题目类型"].ToString();
                 if (this.cmb_tixing.Text.ToString() != "全部")
                 {
                     timutype = cmb_tixing.Text.ToString();
                 }
-                string nandu = "";
+                string nandu = row["难易程度"].ToString();
                 if (this.cmbLevel.Text.ToString() != "全部")
                 {
                     nandu = cmbLevel.Text.ToString();
                 }
                 string timuHtml = DealHtml.updatahtml(info.QuesContent);
                 string daanHtml = DealHtml.updatahtml(info.Answer);
-                string sql = " update 题库 set 科目=@0,题目=@1,知识点=@2,难易程度=@3,章节=@4, 题目类型=@5, 答案=@6 where id =" + id_timu.ToString();
+                string sql = " update 题库 set 科目=@0,题目=@1,知识点=iif(@2='',知识点,@2),难易程度=@3,章节=iif(@4='',章节,@4), 题目类型=@5, 答案=@6 where id =" + id_timu.ToString();
                 MyMC.getsqlcom(sql, new object[7] {kemu, timuHtml, str_zhishidian, nandu, str_zhangjie, timutype, daanHtml });
                 // dt holds every row and dtTemp only the current page, so the row in dt is found
-                // by offset. Page 3, grid row 5 gives (3 - 1) * 100 + 5 = 205. The same four
+                // by offset. Page 3, page row 5 gives (3 - 1) * 100 + 5 = 205. The same four
                 // fields are then written to both tables so the grid shows the edit without
                 // reloading.
-                dt.Rows[(pageCurrent - 1) * pageSize + dataGridView1.CurrentRow.Index]["题目"] = timuHtml;
-                dt.Rows[(pageCurrent - 1) * pageSize + dataGridView1.CurrentRow.Index]["答案"] = daanHtml;
-                dt.Rows[(pageCurrent - 1) * pageSize + dataGridView1.CurrentRow.Index]["题目类型"] = timutype;
-                dt.Rows[(pageCurrent - 1) * pageSize + dataGridView1.CurrentRow.Index]["难易程度"] = cmbLevel.Text.ToString();
-                dtTemp.Rows[dataGridView1.CurrentRow.Index]["题目"] = timuHtml;
-                dtTemp.Rows[dataGridView1.CurrentRow.Index]["答案"] = daanHtml;
-                dtTemp.Rows[dataGridView1.CurrentRow.Index]["题目类型"] = timutype;
-                dtTemp.Rows[dataGridView1.CurrentRow.Index]["难易程度"] = cmbLevel.Text.ToString();
+                dt.Rows[(pageCurrent - 1) * pageSize + index]["题目"] = timuHtml;
+                dt.Rows[(pageCurrent - 1) * pageSize + index]["答案"] = daanHtml;
+                dt.Rows[(pageCurrent - 1) * pageSize + index]["题目类型"] = timutype;
+                dt.Rows[(pageCurrent - 1) * pageSize + index]["难易程度"] = nandu;
+                dtTemp.Rows[index]["题目"] = timuHtml;
+                dtTemp.Rows[index]["答案"] = daanHtml;
+                dtTemp.Rows[index]["题目类型"] = timutype;
+                dtTemp.Rows[index]["难易程度"] = nandu;
                 _currentQues.QuesContent = timuHtml;
                 _currentQues.Answer = daanHtml;
                 DialogUtil.Tip("更新成功");
@@ -782,9 +791,9 @@ public void ShowTip(string str)
             }
             else
             {
-                // Any other text filters the rows already in dt, with single quotes doubled for
-                // the filter expression.
-                DataRow[] dr = dt.Select("题目 like '%" + search.Replace("'", "''") + "%'");
+                // Any other text filters the rows already in dt, with single quotes doubled and the
+                // pattern characters [ ] * % bracketed for the filter expression.
+                DataRow[] dr = dt.Select("题目 like '%" + Regex.Replace(search.Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%'");
                 if (dr.Length == 0)
                 {
                     DialogUtil.Tip("没有查到有关这个题目的任何信息!");

@@ -108,10 +108,13 @@ namespace ObraRia.Tests
             Add(page, "0A", "任意类型", "任意难度", 1);
             Call(page, "Born");
             Assert.Equal(1L, N(page, "b.ID in (3,4)"));
+            Bank.Exec("delete from 用户管理");
+            page = Open("错题库");   // no user to draw for
+            Assert.Equal(new[] { "您选中的题目不存在！请重新选择！" }, Add(page, "0A", "任意类型", "任意难度", 1));
         }
 
         [Fact]
-        public void Equal_rows_merge_a_short_bank_lowers_the_count_and_a_row_without_chapter_removes()
+        public void Equal_rows_merge_a_short_bank_lowers_the_count_a_row_without_chapter_removes_and_a_bank_switch_empties_the_list()
         {
             var page = Open("自建题库");
             Assert.Contains("题库中满足条件的题目只有1条", Add(page, "0A0101", "填空题", "任意难度", 5, DialogResult.Yes).Single());
@@ -128,6 +131,17 @@ namespace ObraRia.Tests
             }
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("加法", Assert.Single(list).知识点);
+            using (var d = new Dialogs())
+            {
+                Call(page, "button1_Click", null, null);   // 全部移除, then 移除 with no row
+                Call(page, "button2_Click", null, null);
+                Assert.Equal(new[] { "您没有选中任何数据!" }, d.Seen);
+            }
+
+            Add(page, "0A", "选择题", "易", 1);
+            F<ComboBox>(page, "comboBox1").Text = "错题库";
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.True(F<ComboBox>(page, "cmb_kemu").Enabled);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -82,6 +83,7 @@ namespace ObraRia.Tests
         [Fact]
         public void Search_by_id_takes_any_row_and_by_text_narrows_the_rows_shown()
         {
+            Bank.Exec("insert into 题库(科目,章节,知识点,题目类型,难易程度,题目) values ('Math','Int','Add','Choice','易','a[1]*2%')");
             using var d = new Dialogs();
             var t = Open();
             F<TextBox>(t, "txt_search").Text = "134";
@@ -94,6 +96,27 @@ namespace ObraRia.Tests
             F<TextBox>(t, "txt_search").Text = "3x";
             Click(t, "btn_search_Click");
             Assert.Single(d.Seen);   // 没有查到…
+            Click(t, "btn_all_Click");
+            F<TextBox>(t, "txt_search").Text = "[1]*2%";   // the filter's pattern characters, taken as they are
+            Click(t, "btn_search_Click");
+            Assert.Equal(new[] { "a[1]*2%" }, Shown(t));
+        }
+
+        [Fact]
+        public void A_sorted_row_is_the_one_shown_and_edited_and_an_edit_under_all_keeps_its_classification()
+        {
+            using var d = new Dialogs();
+            var t = Open();
+            F<ComboBox>(t, "cmb_tixing").Text = "全部";
+            F<ComboBox>(t, "cmbLevel").Text = "全部";
+            Grid(t).Sort(Grid(t).Columns["题型"], ListSortDirection.Descending);   // 5x5, the one Blank, goes last
+            Grid(t).CurrentCell = Grid(t).Rows[0].Cells[1];
+            Assert.StartsWith("题目：" + Shown(t)[0] + "\r", Page(t));
+            Grid(t).CurrentCell = Grid(t).Rows[99].Cells[1];
+            Click(t, "button1_Click");   // 修改数据, on the subject node
+            t.SaveSet("{\"QuesContent\":\"5x6\",\"Answer\":\"30\"}");
+            Assert.Equal("5x6|Blank|中|Int|Mul", new MyModule().getnumsql("select 题目||'|'||题目类型||'|'||难易程度||'|'||章节||'|'||知识点 from 题库 where id=132"));
+            Assert.Equal(new object[] { "5x6", "中" }, new[] { "题目", "难易程度" }.Select(c => Grid(t).Rows[99].Cells[c].Value));
         }
 
         [Fact]
