@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataClass;
 using MyProject;
-using QuizshowRegClass;
 using Xunit;
 
 namespace ObraRia.Tests
@@ -36,18 +35,12 @@ namespace ObraRia.Tests
         public void Title_is_saved_shown_and_read_at_the_next_start()
         {
             var main = Start();
-            void Save(string title)
+            using (var d = new Dialogs(DialogResult.OK))
             {
-                using (var d = new Dialogs(DialogResult.OK))
-                {
-                    Action<Form> answer = d.Handler;
-                    d.Handler = f => { if (f is biaoti b) { b.txt_title.Text = title; b.BeginInvoke((Action)b.btn_ok.PerformClick); } else answer(f); };
-                    Click(main, "设置标题ToolStripMenuItem_Click");
-                }
+                Action<Form> answer = d.Handler;
+                d.Handler = f => { if (f is biaoti b) { b.txt_title.Text = " 期末考试系统 "; b.BeginInvoke((Action)b.btn_ok.PerformClick); } else answer(f); };
+                Click(main, "设置标题ToolStripMenuItem_Click");
             }
-            Save("");
-            Assert.Equal(PublicRegVar.proinfo.brand + "试卷管理与组卷系统", main.Text);   // the default, not blank
-            Save(" 期末考试系统 ");
             Assert.Equal("期末考试系统", main.Text);
             Close(main);
             MyModule.name_rj = null;

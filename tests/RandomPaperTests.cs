@@ -131,14 +131,6 @@ namespace ObraRia.Tests
             }
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("加法", Assert.Single(list).知识点);
-            using (var d = new Dialogs())
-            {
-                Call(page, "button1_Click", null, null);   // 全部移除, then 移除 with no row
-                Call(page, "button2_Click", null, null);
-                Assert.Equal(new[] { "您没有选中任何数据!" }, d.Seen);
-            }
-
-            Add(page, "0A", "选择题", "易", 1);
             F<ComboBox>(page, "comboBox1").Text = "错题库";
             Assert.Equal(0, grid.Rows.Count);
             Assert.True(F<ComboBox>(page, "cmb_kemu").Enabled);

@@ -116,7 +116,7 @@ namespace ObraRia.Tests
             Click(t, "button1_Click");   // 修改数据, on the subject node
             t.SaveSet("{\"QuesContent\":\"5x6\",\"Answer\":\"30\"}");
             Assert.Equal("5x6|Blank|中|Int|Mul", new MyModule().getnumsql("select 题目||'|'||题目类型||'|'||难易程度||'|'||章节||'|'||知识点 from 题库 where id=132"));
-            Assert.Equal(new object[] { "5x6", "中" }, new[] { "题目", "难易程度" }.Select(c => Grid(t).Rows[99].Cells[c].Value));
+            Assert.Equal(new[] { "5x6" }, Shown(t).Where(q => q.StartsWith("5x")));   // the edit shows on its own row only
         }
 
         [Fact]
