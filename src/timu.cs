@@ -272,16 +272,16 @@ namespace ObraRia
         {
             xuanzhong(dg);
         }
-        private void xuanzhong(DataGridView nn)
+        private void xuanzhong(DataGridView grid)
         {
-            if (nn.CurrentCell == null)
+            if (grid.CurrentCell == null)
                 return;
-              rowIndex = nn.CurrentCell.RowIndex;
+              rowIndex = grid.CurrentCell.RowIndex;
               if (rowIndex < 0)
                   return;
              // The grid may be sorted, so the row is the one bound to the grid row, not dtTemp's row
              // at that index.
-             DataRow row = ((DataRowView)nn.Rows[rowIndex].DataBoundItem).Row;
+             DataRow row = ((DataRowView)grid.Rows[rowIndex].DataBoundItem).Row;
              // Grid rows removed by the delete button leave their dtTemp rows deleted or detached,
              // and these cannot be read.
              if ( row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)
@@ -420,7 +420,7 @@ public void ShowTip(string str)
             try
             {
                 QuestionInfo info = new JavaScriptSerializer().Deserialize<QuestionInfo>(json);
-                bool bl = false; ;
+                bool bl = false;
                 if (biaoshi == 1)
                 {
                     bl = updatasql(info);
