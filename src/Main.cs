@@ -165,9 +165,9 @@ namespace ObraRia
                 this.panel2.Visible = false;
                 this.ContextMenuStrip = this.contextMenuStrip1;
                 this.ranFrm1.groupBox2.Width = Class_Function.ReadIniInt("系统设置", "导航栏宽度", "324");
-                // Calling the text-changed handler directly refreshes ranFrm1 for the current
+                // Calling the subject combo's handler directly refreshes ranFrm1 for the current
                 // subject.
-                this.ranFrm1.comboBox1_TextChanged(null, new EventArgs());
+                this.ranFrm1.cmb_kemu_SelectedIndexChanged(null, new EventArgs());
             }
             if (this.tabControl1.SelectedTab == this.tab_shougong)
             {

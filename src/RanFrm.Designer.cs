@@ -463,7 +463,7 @@ namespace ObraRia
             this.cmb_kemu.Name = "cmb_kemu";
             this.cmb_kemu.Size = new System.Drawing.Size(112, 20);
             this.cmb_kemu.TabIndex = 65;
-            this.cmb_kemu.SelectedIndexChanged += new System.EventHandler(this.comboBox1_TextChanged);
+            this.cmb_kemu.SelectedIndexChanged += new System.EventHandler(this.cmb_kemu_SelectedIndexChanged);
             // 
             // lab_name
             // 
@@ -504,7 +504,7 @@ namespace ObraRia
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(112, 20);
             this.comboBox1.TabIndex = 71;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_TextChanged_1);
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
             // label6
             // 

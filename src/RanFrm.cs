@@ -517,7 +517,7 @@ namespace ObraRia
             }
         }
 
-        public void comboBox1_TextChanged(object sender, EventArgs e)
+        public void cmb_kemu_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmb_kemu.SelectedIndex < 0)
                 return;
@@ -580,7 +580,7 @@ namespace ObraRia
             userid = MyMC.getnumsql("select id from 用户管理 where 姓名='" + SqlText(cmb_name.Items[cmb_name.SelectedIndex]) + "'").ToString();
         }
 
-        private void comboBox1_TextChanged_1(object sender, EventArgs e)
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Switching bank repoints MyMC and the image path before ini() reloads subjects and
             // the paper number from that source.
