@@ -37,7 +37,7 @@ namespace ObraRia
         private Frm_Sg1 frm_Sg1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel5;
-        private System.Windows.Forms.ToolStripStatusLabel lb_time;
+        private System.Windows.Forms.ToolStripStatusLabel lb_worker;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel7;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel8;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel9;
@@ -113,7 +113,7 @@ namespace ObraRia
             this.label5 = new System.Windows.Forms.Label();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lb_time = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lb_worker = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel7 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel8 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel9 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -574,7 +574,7 @@ namespace ObraRia
             this.statusStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel5,
-            this.lb_time,
+            this.lb_worker,
             this.toolStripStatusLabel7,
             this.toolStripStatusLabel8,
             this.toolStripStatusLabel9});
@@ -591,12 +591,12 @@ namespace ObraRia
             this.toolStripStatusLabel5.Size = new System.Drawing.Size(68, 17);
             this.toolStripStatusLabel5.Text = "软件作者：";
             // 
-            // lb_time
+            // lb_worker
             // 
-            this.lb_time.ForeColor = System.Drawing.Color.Black;
-            this.lb_time.Name = "lb_time";
-            this.lb_time.Size = new System.Drawing.Size(152, 17);
-            this.lb_time.Text = "上海顶伯软件科技有限公司";
+            this.lb_worker.ForeColor = System.Drawing.Color.Black;
+            this.lb_worker.Name = "lb_worker";
+            this.lb_worker.Size = new System.Drawing.Size(152, 17);
+            this.lb_worker.Text = "上海顶伯软件科技有限公司";
             // 
             // toolStripStatusLabel7
             // 

@@ -22,7 +22,7 @@ namespace ObraRia
             {
                 InitializeComponent();
                 this.Text = PublicRegVar.proinfo.brand + "试卷管理与组卷系统";
-                this.lb_time.Text = PublicRegVar.proinfo.worker;
+                this.lb_worker.Text = PublicRegVar.proinfo.worker;
                 LogHelper.softname = PublicRegVar.SoftName = "顶伯试卷管理与组卷系统";
                 MyModule.softversion = ObraRia.Properties.Resources.Version;
                 this.toolStripStatusLabel8.Text = MyModule.softversion;
@@ -255,10 +255,10 @@ namespace ObraRia
                         LogHelper.AppendLog("数据库备份成功");
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    DialogUtil.Tip(ex2);
-                    LogHelper.AppendLog(ex2);
+                    DialogUtil.Tip(ex);
+                    LogHelper.AppendLog(ex);
                 }
             }
         }
@@ -294,10 +294,10 @@ namespace ObraRia
                             this.controlUser1.ini();
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        DialogUtil.Tip(ex2);
-                        LogHelper.AppendLog(ex2);
+                        DialogUtil.Tip(ex);
+                        LogHelper.AppendLog(ex);
                     }
                 }
             }
@@ -306,30 +306,30 @@ namespace ObraRia
         private void 设置A4卷头_Click(object sender, EventArgs e)
         {
             LogHelper.AppendLog("组卷系统-设置A4卷头");
-            string text = Application.StartupPath + "\\卷头\\竖版A4.doc";
-            if (File.Exists(text))
+            string path = Application.StartupPath + "\\卷头\\竖版A4.doc";
+            if (File.Exists(path))
             {
-                OpenFile(text);
+                OpenFile(path);
             }
         }
 
         private void 设置A3卷头ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LogHelper.AppendLog("组卷系统-设置A3卷头");
-            string text = Application.StartupPath + "\\卷头\\横板A3.doc";
-            if (File.Exists(text))
+            string path = Application.StartupPath + "\\卷头\\横板A3.doc";
+            if (File.Exists(path))
             {
-                OpenFile(text);
+                OpenFile(path);
             }
         }
 
         private void 设置B5卷头ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LogHelper.AppendLog("组卷系统-设置B5卷头");
-            string text = Application.StartupPath + "\\卷头\\竖版B5.doc";
-            if (File.Exists(text))
+            string path = Application.StartupPath + "\\卷头\\竖版B5.doc";
+            if (File.Exists(path))
             {
-                OpenFile(text);
+                OpenFile(path);
             }
         }
 
